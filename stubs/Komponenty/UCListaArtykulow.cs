@@ -1,0 +1,94 @@
+// Stand-in for the MotoBiznes host: UCListaArtykulow, the article list control (a ContainerListView with article columns).
+using System.Drawing;
+using System.Windows.Forms;
+using SelroTro.Komponenty.ExtensionMethods;
+using SelroTro.Komponenty.TreeList;
+using SelroTro.ObiektyDanych;
+
+namespace SelroTro.Komponenty
+{
+    public class UCListaArtykulow : UserControl
+    {
+        private enum Kolumny { Prefiks, Indeks, Nazwa, Stan, CenaZakupu, StanMin }
+
+        private readonly ContainerListView lista = new ContainerListView { Dock = DockStyle.Fill };
+        private bool kontekstEdycja;
+        private bool kontekstZamowienie;
+
+        /// <summary>
+        /// Parametry hosta (rodzaj listy) nie mają znaczenia w zastępstwie
+        /// </summary>
+        public UCListaArtykulow(bool podglad, int rodzaj)
+        {
+            Controls.Add(lista);
+        }
+
+        public int RozmiarStrony
+        {
+            get { return lista.RozmiarStrony; }
+            set { lista.RozmiarStrony = value; }
+        }
+
+        public void StworzTabeleArtykulow(int rodzaj)
+        {
+            if (lista.Columns.Count > 0)
+                return;
+            lista.Columns.Add("Prefiks", 50, ContentAlignment.MiddleLeft).SortDataType = SortDataType.StringIgnoreCase;
+            lista.Columns.Add("Indeks", 90, ContentAlignment.MiddleLeft).SortDataType = SortDataType.StringIgnoreCase;
+            lista.Columns.Add("Nazwa", 220, ContentAlignment.MiddleLeft).SortDataType = SortDataType.StringIgnoreCase;
+            lista.Columns.Add("Stan", 60, ContentAlignment.MiddleRight).SortDataType = SortDataType.TypeDecimal;
+            lista.Columns.Add("Cena zakupu", 80, ContentAlignment.MiddleRight).SortDataType = SortDataType.TypeDecimal;
+            lista.Columns.Add("Stan min.", 60, ContentAlignment.MiddleRight).SortDataType = SortDataType.TypeDecimal;
+        }
+
+        /// <summary>
+        /// Menu kontekstowe listy ustawia wywołujący (ItemContextMenu); tu tylko zapamiętanie
+        /// </summary>
+        public void UstawKontekst(bool edycja, bool zamowienie)
+        {
+            kontekstEdycja = edycja;
+            kontekstZamowienie = zamowienie;
+        }
+
+        public ContainerListView ZwrocKomponentLista()
+        {
+            return lista;
+        }
+
+        public void OdswiezListe()
+        {
+            lista.BeginUpdate();
+            foreach (ContainerListViewItem item in lista.Items)
+                OdswiezItem(item, null);
+            lista.EndUpdate();
+        }
+
+        /// <summary>
+        /// Wypełnia wiersz artykułem z Tag (CLArtykul albo CLZamiennik). Dane czytane na nowo z bazy,
+        /// bo po edycji karty artykułu wywołujący odświeża wiersz bez podmiany Tag
+        /// </summary>
+        public void OdswiezItem(ContainerListViewItem item, object dane)
+        {
+            CLArtykul tag = item.Tag is CLZamiennik ? ((CLZamiennik)item.Tag).Artykul : item.Tag as CLArtykul;
+            if (tag == null)
+                return;
+            CLArtykul artykul = CLArtykul.ZwrocArtykul(tag.Art_id, 0, tag.WalutaZbytu, true, tag.NrMagazynu);
+            CLArtykulMagazyn magazyn;
+            if (!artykul.Magazyny.TryGetValue(artykul.NrMagazynu, out magazyn))
+                magazyn = new CLArtykulMagazyn { NrMagazynu = artykul.NrMagazynu };
+            item.SubItems[(int)Kolumny.Prefiks].Text = artykul.Prefiks;
+            item.SubItems[(int)Kolumny.Indeks].Text = artykul.Indeks;
+            item.SubItems[(int)Kolumny.Nazwa].Text = artykul.Nazwa;
+            item.SubItems[(int)Kolumny.Stan].Text = magazyn.StanCalkowity.ToString();
+            item.SubItems[(int)Kolumny.CenaZakupu].Text = magazyn.CenaZakupuSrednia.ToStringFromDecimal();
+            item.SubItems[(int)Kolumny.StanMin].Text = magazyn.StanMin.ToString();
+        }
+
+        /// <summary>
+        /// Kolory zaznaczonego wiersza: w zastępstwie takie, jakie daje sama lista
+        /// </summary>
+        public void UstawOpisArtykuluKolory()
+        {
+        }
+    }
+}

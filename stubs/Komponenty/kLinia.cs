@@ -1,0 +1,16 @@
+// Stand-in for the MotoBiznes host: kLinia, a thin separator line.
+using System.Windows.Forms;
+
+namespace SelroTro.Komponenty
+{
+    /// <summary>Cienka linia rysowana kolorem tła (BackColor) na całej powierzchni kontrolki.</summary>
+    public class kLinia : Control
+    {
+        public kLinia()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+            SetStyle(ControlStyles.ResizeRedraw, true);
+            TabStop = false;
+        }
+    }
+}
