@@ -24,5 +24,15 @@ namespace SelroTro.Rotacja.Tests
             Assert.Equal("Okres:", Pole<Label>(fm, "lbOkres").Text);
             fm.Dispose();
         }
+
+        [Fact]
+        public void BrakPrefiksuDajeKomunikat1405()
+        {
+            FmRotacja fm = OtworzRotacje();
+            var tekst = GdyOkno(o => o.Close());
+            Wywolaj(fm, "btDodaj_Click", null, null);
+            Assert.Contains("Wybierz prefiks.", tekst());
+            fm.Dispose();
+        }
     }
 }

@@ -61,7 +61,10 @@ namespace SelroTro.Rotacja.Tests
                 Form okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !przed.Contains(f));
                 if (okno == null) return;
                 timer.Stop();
-                tytul = string.Join(" ", okno.Text, string.Join(" ", okno.Controls.Cast<Control>().Select(c => c.Text)));
+                // tekst okna, jego kontrolek i (MessageBox w Mono) pól tekstowych formatki
+                tytul = string.Join(" ", new[] { okno.Text }.Concat(okno.Controls.Cast<Control>().Select(c => c.Text))
+                    .Concat(okno.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(okno))));
                 akcja(okno);
             };
             timer.Start();
