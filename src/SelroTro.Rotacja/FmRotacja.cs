@@ -673,7 +673,7 @@ namespace SelroTro.Rotacja
         /// <param name="nrMag">numer magazynu</param>
         private void WczytajZamienniki(int artId, int nrMag)
         {
-            CLArtykul art = CLArtykul.ZwrocArtykul(artId, 0, CLOgolne.WalutaDomyslna, true, (int)cBWyborMag.SelectedValue);
+            CLArtykul art = CLArtykul.ZwrocArtykul(artId, 0, CLOgolne.WalutaDomyslna, true, nrMag);
 
             clvZamienniki.Items.Clear();
             clvZamienniki.BeginUpdate();

@@ -232,9 +232,11 @@ namespace SelroTro.Komponenty.TreeList
             Sort(kolumna, kierunek, nowe);
         }
 
-        /// <summary>Zaznacza pierwszy wiersz, którego tekst w pierwszej kolumnie sortowania zaczyna się od tekstu (bez względu na wielkość liter).</summary>
+        /// <summary>Zaznacza pierwszy wiersz, którego tekst w pierwszej kolumnie sortowania zaczyna się od tekstu (bez względu na wielkość liter); pusty tekst niczego nie szuka.</summary>
         public bool LocateSorted(string tekst, bool a, bool b)
         {
+            if (string.IsNullOrEmpty(tekst))
+                return false;
             int kolumna = kluczeSortowania.Count > 0 ? kluczeSortowania[0].Index : 0;
             foreach (ContainerListViewItem item in Items)
             {
