@@ -71,7 +71,7 @@ namespace SelroTro.MotoBiznes
             foreach (DataSet ds in aktywnyModul.DajDaneExportu())
             {
                 string nazwa = new string(ds.DataSetName.Select(c => char.IsLetterOrDigit(c) ? c : '_').ToArray());
-                ds.WriteXml(Path.Combine(CLOgolne.SciezkaRaportow, nazwa + ".xml"));
+                ds.WriteXml(Path.Combine(CLOgolne.SciezkaRaportow, nazwa + ".xml"), XmlWriteMode.WriteSchema);
             }
             MessageBox.Show("Eksport zapisany w " + CLOgolne.SciezkaRaportow, "MotoBiznes");
         }
