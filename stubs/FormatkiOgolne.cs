@@ -71,7 +71,7 @@ namespace SelroTro.FormatkiOgolne
 
         public static NumericUpDown Liczba(decimal wartosc, decimal minimum, int miejscaPoPrzecinku)
         {
-            NumericUpDown liczba = new NumericUpDown { DecimalPlaces = miejscaPoPrzecinku, Maximum = 999999999m, TextAlign = HorizontalAlignment.Right };
+            NumericUpDown liczba = new NumericUpDown { DecimalPlaces = miejscaPoPrzecinku, Maximum = 999999999m };
             liczba.Minimum = Math.Min(minimum, wartosc);
             liczba.Value = wartosc;
             liczba.Enter += (s, e) => liczba.Select(0, liczba.Text.Length);

@@ -232,9 +232,11 @@ namespace SelroTro.Komponenty.TreeList
             Sort(kolumna, kierunek, nowe);
         }
 
-        /// <summary>Zaznacza pierwszy wiersz, którego tekst w pierwszej kolumnie sortowania zaczyna się od tekstu (bez względu na wielkość liter).</summary>
+        /// <summary>Zaznacza pierwszy wiersz, którego tekst w pierwszej kolumnie sortowania zaczyna się od tekstu (bez względu na wielkość liter); pusty tekst niczego nie szuka.</summary>
         public bool LocateSorted(string tekst, bool a, bool b)
         {
+            if (string.IsNullOrEmpty(tekst))
+                return false;
             int kolumna = kluczeSortowania.Count > 0 ? kluczeSortowania[0].Index : 0;
             foreach (ContainerListViewItem item in Items)
             {
@@ -273,6 +275,14 @@ namespace SelroTro.Komponenty.TreeList
             base.OnMouseUp(e);
             if (e.Button == MouseButtons.Right && ItemContextMenu != null && GetItemAt(e.X, e.Y) != null)
                 ItemContextMenu.Show(this, e.Location);
+        }
+
+        /// <summary>Na wierszu z ItemContextMenu nie przekazuje WM_CONTEXTMENU dalej, więc menu rodzica (zakładki) się nie pokazuje.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x7B && ItemContextMenu != null && GetItemAt(PointToClient(Cursor.Position).X, PointToClient(Cursor.Position).Y) != null)
+                return;
+            base.WndProc(ref m);
         }
 
         private static string TekstKolumny(ListViewItem item, int kolumna)
