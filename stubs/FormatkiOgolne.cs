@@ -71,11 +71,22 @@ namespace SelroTro.FormatkiOgolne
 
         public static NumericUpDown Liczba(decimal wartosc, decimal minimum, int miejscaPoPrzecinku)
         {
-            NumericUpDown liczba = new NumericUpDown { DecimalPlaces = miejscaPoPrzecinku, Maximum = 999999999m, TextAlign = HorizontalAlignment.Right };
+            NumericUpDown liczba = new NumericUpDown { DecimalPlaces = miejscaPoPrzecinku, Maximum = 999999999m };
             liczba.Minimum = Math.Min(minimum, wartosc);
             liczba.Value = wartosc;
             liczba.Enter += (s, e) => liczba.Select(0, liczba.Text.Length);
             return liczba;
+        }
+
+        /// <summary>
+        /// Wartość wpisana w pole (w Mono Value nie zawsze przelicza jeszcze wpisany tekst), w granicach pola
+        /// </summary>
+        public static decimal Wartosc(NumericUpDown liczba)
+        {
+            decimal wpisana;
+            if (decimal.TryParse(liczba.Text, out wpisana))
+                liczba.Value = Math.Min(liczba.Maximum, Math.Max(liczba.Minimum, wpisana));
+            return liczba.Value;
         }
     }
 
@@ -92,9 +103,10 @@ namespace SelroTro.FormatkiOgolne
                 Okno.Dialog(okno, tytul, 300, 85, "OK");
                 int y = 12;
                 NumericUpDown liczba = Okno.Pole(okno, "Wartość:", Okno.Liczba(wartosc, minimum, miejscaPoPrzecinku), ref y);
+                okno.ActiveControl = liczba;
                 if (okno.ShowDialog() != DialogResult.OK)
                     return wartosc;
-                return Math.Round(liczba.Value, miejscaPoPrzecinku);
+                return Math.Round(Okno.Wartosc(liczba), miejscaPoPrzecinku);
             }
         }
     }

@@ -232,13 +232,15 @@ namespace SelroTro.Komponenty.TreeList
             Sort(kolumna, kierunek, nowe);
         }
 
-        /// <summary>Zaznacza pierwszy wiersz, którego tekst w pierwszej kolumnie sortowania zaczyna się od tekstu (bez względu na wielkość liter).</summary>
+        /// <summary>Zaznacza pierwszy wiersz, którego tekst w pierwszej kolumnie sortowania zaczyna się od tekstu (bez względu na wielkość liter); pusty tekst niczego nie szuka.</summary>
         public bool LocateSorted(string tekst, bool a, bool b)
         {
+            if (string.IsNullOrEmpty(tekst))
+                return false;
             int kolumna = kluczeSortowania.Count > 0 ? kluczeSortowania[0].Index : 0;
             foreach (ContainerListViewItem item in Items)
             {
-                if (TekstKolumny(item, kolumna).StartsWith(tekst ?? string.Empty, StringComparison.OrdinalIgnoreCase))
+                if (TekstKolumny(item, kolumna).StartsWith(tekst, StringComparison.OrdinalIgnoreCase))
                 {
                     foreach (ListViewItem zaznaczony in SelectedItems.Cast<ListViewItem>().ToList())
                     {
@@ -268,11 +270,19 @@ namespace SelroTro.Komponenty.TreeList
                 SelectedItemsChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void OnMouseUp(MouseEventArgs e)
+        /// <summary>Prawy klik nad wierszem (WM_CONTEXTMENU) pokazuje ItemContextMenu zamiast menu rodzica.</summary>
+        protected override void WndProc(ref Message m)
         {
-            base.OnMouseUp(e);
-            if (e.Button == MouseButtons.Right && ItemContextMenu != null && GetItemAt(e.X, e.Y) != null)
-                ItemContextMenu.Show(this, e.Location);
+            if (m.Msg == 0x7B && ItemContextMenu != null)
+            {
+                Point punkt = PointToClient(Cursor.Position);
+                if (GetItemAt(punkt.X, punkt.Y) != null)
+                {
+                    ItemContextMenu.Show(this, punkt);
+                    return;
+                }
+            }
+            base.WndProc(ref m);
         }
 
         private static string TekstKolumny(ListViewItem item, int kolumna)
@@ -328,9 +338,9 @@ namespace SelroTro.Komponenty.TreeList
                 case SortDataType.TypeDateAndTime:
                     return Porownanie<DateTime>(DateTime.TryParse);
                 case SortDataType.StringIgnoreCase:
-                    return StringComparer.OrdinalIgnoreCase;
+                    return StringComparer.CurrentCultureIgnoreCase;
                 default:
-                    return StringComparer.Ordinal;
+                    return StringComparer.CurrentCulture;
             }
         }
 
