@@ -240,7 +240,7 @@ namespace SelroTro.Komponenty.TreeList
             int kolumna = kluczeSortowania.Count > 0 ? kluczeSortowania[0].Index : 0;
             foreach (ContainerListViewItem item in Items)
             {
-                if (TekstKolumny(item, kolumna).StartsWith(tekst ?? string.Empty, StringComparison.OrdinalIgnoreCase))
+                if (TekstKolumny(item, kolumna).StartsWith(tekst, StringComparison.OrdinalIgnoreCase))
                 {
                     foreach (ListViewItem zaznaczony in SelectedItems.Cast<ListViewItem>().ToList())
                     {
@@ -270,11 +270,19 @@ namespace SelroTro.Komponenty.TreeList
                 SelectedItemsChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void OnMouseUp(MouseEventArgs e)
+        /// <summary>Prawy klik nad wierszem (WM_CONTEXTMENU) pokazuje ItemContextMenu zamiast menu rodzica.</summary>
+        protected override void WndProc(ref Message m)
         {
-            base.OnMouseUp(e);
-            if (e.Button == MouseButtons.Right && ItemContextMenu != null && GetItemAt(e.X, e.Y) != null)
-                ItemContextMenu.Show(this, e.Location);
+            if (m.Msg == 0x7B && ItemContextMenu != null)
+            {
+                Point punkt = PointToClient(Cursor.Position);
+                if (GetItemAt(punkt.X, punkt.Y) != null)
+                {
+                    ItemContextMenu.Show(this, punkt);
+                    return;
+                }
+            }
+            base.WndProc(ref m);
         }
 
         /// <summary>Na wierszu z ItemContextMenu nie przekazuje WM_CONTEXTMENU dalej, więc menu rodzica (zakładki) się nie pokazuje.</summary>
@@ -338,9 +346,9 @@ namespace SelroTro.Komponenty.TreeList
                 case SortDataType.TypeDateAndTime:
                     return Porownanie<DateTime>(DateTime.TryParse);
                 case SortDataType.StringIgnoreCase:
-                    return StringComparer.OrdinalIgnoreCase;
+                    return StringComparer.CurrentCultureIgnoreCase;
                 default:
-                    return StringComparer.Ordinal;
+                    return StringComparer.CurrentCulture;
             }
         }
 
