@@ -285,14 +285,6 @@ namespace SelroTro.Komponenty.TreeList
             base.WndProc(ref m);
         }
 
-        /// <summary>Na wierszu z ItemContextMenu nie przekazuje WM_CONTEXTMENU dalej, więc menu rodzica (zakładki) się nie pokazuje.</summary>
-        protected override void WndProc(ref Message m)
-        {
-            if (m.Msg == 0x7B && ItemContextMenu != null && GetItemAt(PointToClient(Cursor.Position).X, PointToClient(Cursor.Position).Y) != null)
-                return;
-            base.WndProc(ref m);
-        }
-
         private static string TekstKolumny(ListViewItem item, int kolumna)
         {
             return kolumna < item.SubItems.Count ? item.SubItems[kolumna].Text ?? string.Empty : string.Empty;
