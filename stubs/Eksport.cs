@@ -8,22 +8,17 @@ namespace SelroTro.Ogolne
     public class CLEksport
     {
         /// <summary>
-        /// Zapisuje obiekt do pliku XML; pytaj = wybór pliku w oknie. Zwraca ścieżkę albo null po anulowaniu
+        /// Zapisuje obiekt do pliku XML wybranego w oknie. Zwraca ścieżkę albo null po anulowaniu
         /// </summary>
         public string SerializujDoXML<T>(T obj, string nazwaPliku, bool pytaj)
         {
-            if (obj == null)
-                return null;
             Directory.CreateDirectory(CLOgolne.SciezkaRaportow);
-            string sciezka = Path.Combine(CLOgolne.SciezkaRaportow, nazwaPliku);
-            if (pytaj)
+            string sciezka;
+            using (SaveFileDialog okno = new SaveFileDialog { InitialDirectory = CLOgolne.SciezkaRaportow, FileName = nazwaPliku, Filter = "Pliki XML (*.xml)|*.xml" })
             {
-                using (SaveFileDialog okno = new SaveFileDialog { InitialDirectory = CLOgolne.SciezkaRaportow, FileName = nazwaPliku, Filter = "Pliki XML (*.xml)|*.xml" })
-                {
-                    if (okno.ShowDialog() != DialogResult.OK)
-                        return null;
-                    sciezka = okno.FileName;
-                }
+                if (okno.ShowDialog() != DialogResult.OK)
+                    return null;
+                sciezka = okno.FileName;
             }
             using (StreamWriter plik = new StreamWriter(sciezka))
                 new XmlSerializer(typeof(T)).Serialize(plik, obj);
@@ -71,8 +66,6 @@ namespace SelroTro.Ogolne
         public string Export_SciezkaCSV(string nazwa, bool pytaj)
         {
             Directory.CreateDirectory(CLOgolne.SciezkaRaportow);
-            if (!pytaj)
-                return Path.Combine(CLOgolne.SciezkaRaportow, nazwa + ".csv");
             using (SaveFileDialog okno = new SaveFileDialog { InitialDirectory = CLOgolne.SciezkaRaportow, FileName = nazwa + ".csv", Filter = "Pliki CSV (*.csv)|*.csv" })
             {
                 if (okno.ShowDialog() != DialogResult.OK)

@@ -9,7 +9,6 @@ namespace SelroTro.ObiektyDanych
     public class CLMagazyn
     {
         public int NrMagazynu;
-        public string Nazwa;
         public int Filia;
 
         public static List<CLMagazyn> ZwrocMagazyny(int filia)
@@ -22,7 +21,7 @@ namespace SelroTro.ObiektyDanych
     {
         public static List<CLMagazyn> ZwrocMagazyny()
         {
-            return CLBaza.Dane.Magazyny.Select(m => new CLMagazyn { NrMagazynu = m.Nr, Nazwa = m.Nazwa, Filia = m.FiliaId }).ToList();
+            return CLBaza.Dane.Magazyny.Select(m => new CLMagazyn { NrMagazynu = m.Nr, Filia = m.FiliaId }).ToList();
         }
 
         public static Dictionary<int, string> ZwrocMagazynyNazwa()
@@ -120,12 +119,11 @@ namespace SelroTro.ObiektyDanych
     public class CLZamowienie
     {
         public string NrZamowienia;
-        public int DostawcaId;
 
         public static CLZamowienie ZwrocOtwarteZamowienie(int dostawcaId)
         {
             CLBaza.Zamowienie z = CLBaza.Dane.Zamowienia.FirstOrDefault(x => x.Otwarte && x.DostawcaId == dostawcaId);
-            return z == null ? null : new CLZamowienie { NrZamowienia = z.Nr, DostawcaId = z.DostawcaId };
+            return z == null ? null : new CLZamowienie { NrZamowienia = z.Nr };
         }
 
         /// <summary>

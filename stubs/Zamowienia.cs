@@ -28,12 +28,6 @@ namespace SelroTro.Zamowienia
         /// </summary>
         public static void FormShow(Dictionary<int, decimal> pozycje, int magazyn, int dostawcaId)
         {
-            CLKomunikaty teksty = new CLKomunikaty();
-            if (pozycje.Count == 0)
-            {
-                teksty.Informacja("Brak pozycji do zamówienia.");
-                return;
-            }
 
             List<CLArtykul> artykuly = pozycje.Keys.Select(id => new CLArtykul(id) { NrMagazynu = magazyn }).ToList();
             using (Form okno = new Form())
@@ -58,7 +52,7 @@ namespace SelroTro.Zamowienia
                 numery.Add(CLZamowienie.DodajPozycjeDoZamowienia(dostawcaId != 0 ? dostawcaId : a.DostawcaId, "", CLUzytkownik.Uzytkownik.Uzyt_id,
                     CLUzytkownik.Uzytkownik.NazwiskoImie, a.Art_id, pozycje[a.Art_id], cena, "A", "", -1, a.IlSprzedazna));
             }
-            teksty.Informacja("Dodano pozycje do zamówień:\n" + string.Join("\n", numery.GroupBy(n => n).Select(g => g.Key + " (pozycji: " + g.Count() + ")")));
+            new CLKomunikaty().Informacja("Dodano pozycje do zamówień:\n" + string.Join("\n", numery.GroupBy(n => n).Select(g => g.Key + " (pozycji: " + g.Count() + ")")));
         }
     }
 
@@ -78,8 +72,6 @@ namespace SelroTro.Zamowienia
             foreach (CLBaza.Zamowienie z in CLBaza.Dane.Zamowienia.Where(x => x.DostawcaId == this.dostawcaId))
                 lista.Items.Add(new ListViewItem(new[] { z.Nr, z.Otwarte ? "otwarte" : "zamknięte",
                     CLBaza.Dane.PozycjeZamowien.Count(p => p.Nr == z.Nr).ToString() }));
-            // dostawca ma najwyżej jedno otwarte zamówienie
-            ((Button)AcceptButton).Enabled = CLZamowienie.ZwrocOtwarteZamowienie(this.dostawcaId) == null;
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

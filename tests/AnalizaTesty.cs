@@ -23,8 +23,6 @@ namespace SelroTro.Rotacja.Tests
             return fm;
         }
 
-        static FmPodgladRotacji Podglad(FmRotacja fm) => Pole<TabControl>(fm, "tabControl1").SelectedTab.Controls.OfType<FmPodgladRotacji>().Single();
-
         [Fact]
         public void WyborPrefiksuUstawiaDostaweZapasOpiekunowIDostawcow()
         {

@@ -21,11 +21,6 @@ namespace SelroTro.Rotacja.Tests
             return fm;
         }
 
-        private static FmPodgladRotacji Podglad(FmRotacja fm)
-        {
-            return Pole<TabControl>(fm, "tabControl1").SelectedTab.Controls.OfType<FmPodgladRotacji>().Single();
-        }
-
         private static ContainerListViewItem Wybierz(FmRotacja fm, int artId)
         {
             ContainerListViewItem wiersz = Pole<ContainerListView>(Podglad(fm), "clvRotacja").Items.First(i => ((CLRotacja)i.Tag).ArtId == artId);

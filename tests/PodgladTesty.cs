@@ -11,9 +11,6 @@ namespace SelroTro.Rotacja.Tests
 {
     public class PodgladTesty
     {
-        private static FmPodgladRotacji Podglad(FmRotacja fm) =>
-            Pole<TabControl>(fm, "tabControl1").SelectedTab.Controls.OfType<FmPodgladRotacji>().Single();
-
         private static FmPodgladRotacji Zakladka(FmRotacja fm)
         {
             Pole<ComboBox>(fm, "cbPrefiks").SelectedIndex = 0;

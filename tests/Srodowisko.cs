@@ -34,6 +34,14 @@ namespace SelroTro.Rotacja.Tests
             return fm;
         }
 
+        /// <summary>
+        /// Podgląd rotacji w wybranej zakładce
+        /// </summary>
+        public static FmPodgladRotacji Podglad(FmRotacja fm)
+        {
+            return Pole<TabControl>(fm, "tabControl1").SelectedTab.Controls.OfType<FmPodgladRotacji>().Single();
+        }
+
         public static T Pole<T>(object obiekt, string nazwa)
         {
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obiekt);

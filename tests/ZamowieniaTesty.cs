@@ -21,11 +21,6 @@ namespace SelroTro.Rotacja.Tests
             return fm;
         }
 
-        static FmPodgladRotacji Podglad(FmRotacja fm)
-        {
-            return Pole<TabControl>(fm, "tabControl1").SelectedTab.Controls.OfType<FmPodgladRotacji>().First();
-        }
-
         static void Zaznacz(ContainerListView clv, string indeks)
         {
             foreach (ContainerListViewItem i in clv.Items)

@@ -34,10 +34,6 @@ namespace SelroTro.Komponenty.TreeList
 
     public class ContainerListViewItem : ListViewItem
     {
-        public ContainerListViewItem() : this(string.Empty)
-        {
-        }
-
         public ContainerListViewItem(string tekst) : base(tekst)
         {
             UseItemStyleForSubItems = false;

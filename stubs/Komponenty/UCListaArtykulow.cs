@@ -12,8 +12,6 @@ namespace SelroTro.Komponenty
         private enum Kolumny { Prefiks, Indeks, Nazwa, Stan, CenaZakupu, StanMin }
 
         private readonly ContainerListView lista = new ContainerListView { Dock = DockStyle.Fill };
-        private bool kontekstEdycja;
-        private bool kontekstZamowienie;
 
         /// <summary>
         /// Parametry hosta (rodzaj listy) nie mają znaczenia w zastępstwie
@@ -31,8 +29,6 @@ namespace SelroTro.Komponenty
 
         public void StworzTabeleArtykulow(int rodzaj)
         {
-            if (lista.Columns.Count > 0)
-                return;
             lista.Columns.Add("Prefiks", 50, ContentAlignment.MiddleLeft).SortDataType = SortDataType.StringIgnoreCase;
             lista.Columns.Add("Indeks", 90, ContentAlignment.MiddleLeft).SortDataType = SortDataType.StringIgnoreCase;
             lista.Columns.Add("Nazwa", 220, ContentAlignment.MiddleLeft).SortDataType = SortDataType.StringIgnoreCase;
@@ -42,12 +38,10 @@ namespace SelroTro.Komponenty
         }
 
         /// <summary>
-        /// Menu kontekstowe listy ustawia wywołujący (ItemContextMenu); tu tylko zapamiętanie
+        /// Menu kontekstowe listy ustawia wywołujący (ItemContextMenu); w zastępstwie nie ma czego ustawiać
         /// </summary>
         public void UstawKontekst(bool edycja, bool zamowienie)
         {
-            kontekstEdycja = edycja;
-            kontekstZamowienie = zamowienie;
         }
 
         public ContainerListView ZwrocKomponentLista()

@@ -6,11 +6,5 @@ namespace SelroTro.Komponenty
     /// <summary>Cienka linia rysowana kolorem tła (BackColor) na całej powierzchni kontrolki.</summary>
     public class kLinia : Control
     {
-        public kLinia()
-        {
-            SetStyle(ControlStyles.Selectable, false);
-            SetStyle(ControlStyles.ResizeRedraw, true);
-            TabStop = false;
-        }
     }
 }
