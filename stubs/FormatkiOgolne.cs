@@ -30,7 +30,7 @@ namespace SelroTro.FormatkiOgolne
         private static Button Przycisk(Form okno, string tekst, DialogResult wynik, int prawaKrawedz)
         {
             Button przycisk = new Button { Text = tekst, DialogResult = wynik, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            przycisk.Width = Math.Max(80, przycisk.PreferredSize.Width + 10);
+            przycisk.Width = Math.Max(80, TextRenderer.MeasureText(tekst, przycisk.Font).Width + 20);
             przycisk.Location = new Point(prawaKrawedz - przycisk.Width, okno.ClientSize.Height - 35);
             okno.Controls.Add(przycisk);
             return przycisk;

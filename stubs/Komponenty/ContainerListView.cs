@@ -147,6 +147,7 @@ namespace SelroTro.Komponenty.TreeList
             FullRowSelect = true;
             HideSelection = false;
             MultiSelect = false;
+            OwnerDraw = true;
             Items = new ContainerListViewItemCollection(this);
             Columns = new ContainerListViewColumnHeaderCollection(this);
         }
@@ -264,6 +265,17 @@ namespace SelroTro.Komponenty.TreeList
             base.OnSelectedIndexChanged(e);
             if (!sortowanie)
                 SelectedItemsChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
+        {
+            e.DrawDefault = true;
+        }
+
+        /// <summary>Kolumna z Visible = false nie rysuje swojego pola (Mono rysuje tekst także przy szerokości 0).</summary>
+        protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
+        {
+            e.DrawDefault = Columns[e.ColumnIndex].Visible;
         }
 
         /// <summary>Prawy klik nad wierszem (WM_CONTEXTMENU) pokazuje ItemContextMenu zamiast menu rodzica.</summary>
