@@ -28,7 +28,6 @@ namespace SelroTro.Zamowienia
         /// </summary>
         public static void FormShow(Dictionary<int, decimal> pozycje, int magazyn, int dostawcaId)
         {
-
             List<CLArtykul> artykuly = pozycje.Keys.Select(id => new CLArtykul(id) { NrMagazynu = magazyn }).ToList();
             using (Form okno = new Form())
             {
