@@ -101,7 +101,7 @@ namespace SelroTro.Rotacja.Tests
             fm.Dispose();
         }
 
-        /// <summary>"Dodaj zamówienie" w zamiennikach, dostawca bez otwartego zamówienia: moduł Zamówienia otwiera nowe</summary>
+        /// <summary>"Dodaj zamówienie" w zamiennikach, dostawca bez otwartego zamówienia: moduł Zamówienia otwiera nowe; cena z magazynu zakładki</summary>
         [Fact]
         public void DodajZamowienieZZamiennikowBezOtwartegoZamowienia()
         {
@@ -109,13 +109,14 @@ namespace SelroTro.Rotacja.Tests
             Zaznacz(Pole<ContainerListView>(Podglad(fm), "clvRotacja"), "0986452041");
             ContainerListView zamienniki = Pole<ContainerListView>(fm, "clvZamienniki");
             Zaznacz(zamienniki, "38873");
+            Pole<ComboBox>(fm, "cBWyborMag").SelectedValue = 2;
             Func<string> brak = null, modul = null, komunikat = null;
             brak = GdyOkno(m => { modul = GdyOkno(o => { GdyOkno(Pozycja(2, k => komunikat = k)); OK(o); }); m.Close(); });
             Wywolaj(fm, "dodajZamówienieToolStripMenuItem_Click", null, null);
             Assert.Contains("Brak otwartego zamówienia dla dostawcy", brak());
             Assert.Contains("Auto Partner SA", modul());
             Assert.Contains("FEB 38873 dodano do zamówienie numer: ZAM/3/2026", komunikat());
-            Assert.Equal(2, CLBaza.Dane.PozycjeZamowien.Single(p => p.Nr == "ZAM/3/2026" && p.ArtId == 13).Ilosc);
+            Assert.Equal(new[] { 2m, 14.20m }, CLBaza.Dane.PozycjeZamowien.Where(p => p.Nr == "ZAM/3/2026" && p.ArtId == 13).Select(p => new[] { p.Ilosc, p.Cena }).Single());
             fm.Dispose();
         }
 

@@ -460,7 +460,7 @@ namespace SelroTro.Rotacja
                 {
                     string nrZam = CLZamowienie.DodajPozycjeDoZamowienia(Artykul.DostawcaId, "", CLUzytkownik.Uzytkownik.Uzyt_id,
                         CLUzytkownik.Uzytkownik.NazwiskoImie, Artykul.Art_id,
-                        fm.ZwrocZamawianaIlosc(), Artykul.Magazyny[(int)cBWyborMag.SelectedValue].CenaZakupuSrednia, "A",
+                        fm.ZwrocZamawianaIlosc(), Artykul.Magazyny[DajFormatke(tabControl1.SelectedTab).DajRotacje().Magazyn_id].CenaZakupuSrednia, "A",
                         fm.ZwrocUwagi(), -1, Artykul.IlSprzedazna);
 
 
@@ -754,7 +754,7 @@ namespace SelroTro.Rotacja
             int nrMagazynu = naglowek.Magazyn_id;
             
             ContainerListView clv = DajKomponent(form);
-            if (clv.Items.Count > 0)
+            if (clv.Items.Count > 0 && clv.SelectedItems.Count > 0)
             {
                 CLRotacja pozycja = clv.GetSelectedItem().Tag as CLRotacja;
 
@@ -1011,7 +1011,7 @@ namespace SelroTro.Rotacja
         private void OtworzDaneMagazynoweZamienniki()
         {
             clvZamienniki.Focus();
-            CLArtykul artykul = clvZamienniki.GetSelectedItem().Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem().Tag as CLArtykul;
+            CLArtykul artykul = clvZamienniki.GetSelectedItem()?.Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem()?.Tag as CLArtykul;
             if (artykul == null) return;
                 FmDaneMagazynowe edycjaMagazynowe = new FmDaneMagazynowe(artykul, artykul.Magazyny[(artykul).NrMagazynu],
                                       CLOgolne.AktualnieWybranaFilia, CLArtykul.Tryb.Zbyt);

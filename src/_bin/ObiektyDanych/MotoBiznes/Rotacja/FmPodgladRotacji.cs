@@ -377,7 +377,7 @@ namespace SelroTro.Rotacja
             decimal lastValue;
 
             ContainerListViewItem itemSelected = this.clvRotacja.GetSelectedItem();
-            CLRotacja rotacja = itemSelected.Tag as CLRotacja;
+            CLRotacja rotacja = itemSelected?.Tag as CLRotacja;
 
             if (rotacja != null)
             {
@@ -560,7 +560,7 @@ namespace SelroTro.Rotacja
             CLArtykul artykul = null;
             int idMagazynu = DajRotacje().Magazyn_id;
 
-            if (clvRotacja.GetSelectedItem().Tag is CLRotacja)
+            if (clvRotacja.GetSelectedItem()?.Tag is CLRotacja)
             {
                 CLRotacja element = clvRotacja.GetSelectedItem().Tag as CLRotacja;
                 artykul = CLArtykul.ZwrocArtykul(element.ArtId, 0, CLOgolne.WalutaDomyslna, true, idMagazynu);
