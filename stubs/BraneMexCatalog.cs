@@ -3,12 +3,7 @@ using System.Windows.Forms;
 
 namespace SelroTro.ObiektyDanych.BraneMexCatalog
 {
-    public interface IBraneMexCatalogLogic
-    {
-        void OpenArticleInOnlineCatalog(int katalogId, string prefiksIndeks);
-    }
-
-    public class BraneMexCatalogLogic : IBraneMexCatalogLogic
+    public class BraneMexCatalogLogic
     {
         public void OpenArticleInOnlineCatalog(int katalogId, string prefiksIndeks)
         {

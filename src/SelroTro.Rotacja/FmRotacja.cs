@@ -403,8 +403,6 @@ namespace SelroTro.Rotacja
             FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
             if (form == null) return;
 
-            int magId = form.DajRotacje().Magazyn_id;
-
             ContainerListView clv = DajKomponent(form);
             decimal ilosc = 0;
             decimal wartosc = 0;
@@ -451,8 +449,6 @@ namespace SelroTro.Rotacja
                         DialogResult.OK)
                         return;
                 }
-
-                ZWArtykul zwArtykul = new ZWArtykul();
 
                 FmPozZamownia fm = new FmPozZamownia(Artykul.Prefiks, Artykul.Indeks);
 
@@ -856,8 +852,6 @@ namespace SelroTro.Rotacja
             FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
             if (form == null) return;
 
-            CLRotacjaNaglowek naglowek = form.DajRotacje();
-
             ContainerListView clv = DajKomponent(form);
             if (clv.Items.Count > 0 && clv.SelectedItems.Count > 0)
             {
@@ -930,8 +924,6 @@ namespace SelroTro.Rotacja
         {
             FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
             if (form == null) return;
-
-            int magId = form.DajRotacje().Magazyn_id;
 
             CLArtykul artykul = clvZamienniki.GetSelectedItem().Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem().Tag as CLArtykul;
             DodajDoZamowienia(artykul);
@@ -1013,11 +1005,10 @@ namespace SelroTro.Rotacja
             clvZamienniki.Focus();
             CLArtykul artykul = clvZamienniki.GetSelectedItem()?.Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem()?.Tag as CLArtykul;
             if (artykul == null) return;
-                FmDaneMagazynowe edycjaMagazynowe = new FmDaneMagazynowe(artykul, artykul.Magazyny[(artykul).NrMagazynu],
+                FmDaneMagazynowe edycjaMagazynowe = new FmDaneMagazynowe(artykul, artykul.Magazyny[artykul.NrMagazynu],
                                       CLOgolne.AktualnieWybranaFilia, CLArtykul.Tryb.Zbyt);
 
 
-            ZWArtykul zwArt = new ZWArtykul();
             if (edycjaMagazynowe.ShowDialog() == DialogResult.OK)
                 {
                     FmPodgladRotacji fmPodglad = DajFormatke(tabControl1.SelectedTab);
@@ -1042,9 +1033,9 @@ namespace SelroTro.Rotacja
             var zaznaczonyArtykul = ZwrocZaznaczonyArtykul();
 
             if (zaznaczonyArtykul == null || zaznaczonyArtykul.ArtKatalogId == 0)
-                System.Windows.Forms.MessageBox.Show("Artykuł nie posiada przypisanego katalogu. Sprawdź dane artykułu.");
+                MessageBox.Show("Artykuł nie posiada przypisanego katalogu. Sprawdź dane artykułu.");
             else
-                ((IBraneMexCatalogLogic)new BraneMexCatalogLogic()).OpenArticleInOnlineCatalog(zaznaczonyArtykul.ArtKatalogId, zaznaczonyArtykul.PrefiksIndeks);
+                new BraneMexCatalogLogic().OpenArticleInOnlineCatalog(zaznaczonyArtykul.ArtKatalogId, zaznaczonyArtykul.PrefiksIndeks);
         }
 
         private CLArtykul ZwrocZaznaczonyArtykul()
@@ -1062,8 +1053,7 @@ namespace SelroTro.Rotacja
             {
                 CLRotacja artykul = clv.GetSelectedItem().Tag as CLRotacja;
                 int magId = form.DajRotacje().Magazyn_id;
-                zaznaczonyArtykul = new CLArtykul(artykul.ArtId);
-                zaznaczonyArtykul = CLArtykul.ZwrocArtykul(zaznaczonyArtykul.Art_id, base.KontrId, CLOgolne.WalutaDomyslna, true, magId);
+                zaznaczonyArtykul = CLArtykul.ZwrocArtykul(artykul.ArtId, base.KontrId, CLOgolne.WalutaDomyslna, true, magId);
             }
 
             return zaznaczonyArtykul;

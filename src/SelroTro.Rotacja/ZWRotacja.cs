@@ -41,7 +41,7 @@ namespace SelroTro.Zwrotnica
 
                 CLRotacja r = new CLRotacja
                 {
-                    ArtId = a.Id, Prefiks = a.Prefiks, Indeks = a.Indeks, Nazwa = a.Nazwa, NrWalutyBazowej = a.NrWalutyBazowej,
+                    ArtId = a.Id, Prefiks = a.Prefiks, Indeks = a.Indeks, Nazwa = a.Nazwa,
                     IloscWOpakowaniu = a.IlOpakowanie, IloscWPalecie = a.IlPaleta,
                     Okres1 = suma("S", 1), Okres2 = suma("S", 2), Okres3 = suma("S", 3),
                     Zwroty1 = suma("Z", 1), Zwroty2 = suma("Z", 2), Zwroty3 = suma("Z", 3),

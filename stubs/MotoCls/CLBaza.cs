@@ -24,7 +24,7 @@ namespace SelroTro.MotoCls
         {
             public int Id; public string Prefiks; public string Indeks; public string Nazwa; public string Opis = ""; public string Uwagi = "";
             public int OpiekunId; public int DostawcaId; public bool Wyprzedaz; public decimal IlOpakowanie; public decimal IlPaleta;
-            public decimal IlSprzedazna = 1; public int KatalogId; public string WalutaZbytu = "PLN"; public int NrWalutyBazowej;
+            public decimal IlSprzedazna = 1; public int KatalogId; public string WalutaZbytu = "PLN";
         }
         public class Stan { public int ArtId; public int Mag; public decimal Ilosc; public decimal Cena; public decimal StanMin; public decimal StanPzD; }
         /// <summary>Typ: S sprzedaż, Z zwrot, PZ przyjęcie, SU sprzedaż utracona</summary>

@@ -32,7 +32,6 @@ namespace SelroTro.ObiektyDanych
         public decimal SprzedazUtracona { get; set; }
         public decimal StanPzD { get; set; }
         public DateTime DataOstatniejPZ { get; set; }
-        public int NrWalutyBazowej { get; set; }
         public bool Select { get; set; }
         /// <summary>Ilość do zamówienia zmieniona ręcznie</summary>
         public bool Edycja { get; set; }

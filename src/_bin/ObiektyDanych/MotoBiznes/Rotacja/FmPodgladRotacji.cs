@@ -185,12 +185,6 @@ namespace SelroTro.Rotacja
                 item.SubItems[(int)KolumnyRotacja.DataPZ].Text = rotacja.DataOstatniejPZ == DateTime.MinValue ? string.Empty : rotacja.DataOstatniejPZ.ToShortDateString();
 
 
-                if (rotacja.NrWalutyBazowej == 0)
-                {
-                    CLArtykul artykul = new CLArtykul(rotacja.ArtId);
-                }
-
-
                 if (rotacja.Select)
                 {
                     item.Selected = true;
@@ -288,7 +282,6 @@ namespace SelroTro.Rotacja
             //============================
             string nazwaPlikuLegalna = WyczyscNazwePliku(nazwaPliku);
 
-            string katalogPlikow = CLOgolne.SciezkaRaportow + "\\";
             CLExport export = new CLExport();
 
             nazwaPlikuLegalna = export.Export_SciezkaCSV(nazwaPlikuLegalna, true);
@@ -326,7 +319,7 @@ namespace SelroTro.Rotacja
             }
             catch (Exception err)
             {
-                MessageBox.Show("Błąd " + err.Message.ToString());
+                MessageBox.Show("Błąd " + err.Message);
             }
         }
 
@@ -383,7 +376,7 @@ namespace SelroTro.Rotacja
             {
                 if (Decimal.TryParse(itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Text, out lastValue))
                 {
-                    decimal tmp = FmWyborLiczby.FormShow((decimal)lastValue, 0, "Podaj wartość zamówienia",false,0m);
+                    decimal tmp = FmWyborLiczby.FormShow(lastValue, 0, "Podaj wartość zamówienia",false,0m);
 
                     itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Text = tmp.ToString();
 
