@@ -868,7 +868,7 @@ namespace SelroTro.Rotacja
             this.panel4.Name = "panel4";
             this.panel4.Size = new System.Drawing.Size(1365, 158);
             this.panel4.TabIndex = 61;
-            this.panel4.Enter += new System.EventHandler(this.SplitArticlesContainer_PanelZammieniki_Enter);
+            this.panel4.Enter += new System.EventHandler(this.SplitArticlesContainer_PanelZamienniki_Enter);
             // 
             // tvZamienniki
             // 

@@ -290,7 +290,7 @@ namespace SelroTro.Rotacja
                 return;
             }
 
-            ZWRotacja _zwRotacja = new ZWRotacja();
+            ZWRotacja zwRotacja = new ZWRotacja();
             List<CLRotacja> pozycje = new List<CLRotacja>();
 
             FmProgressMaly progressForm = new FmProgressMaly(1);
@@ -303,7 +303,7 @@ namespace SelroTro.Rotacja
             if (rbWypTylko.Checked) wyprzedaz = 1;
             if (rbWypBez.Checked) wyprzedaz = 2;
 
-            pozycje = _zwRotacja.PobierzRotacje(cbPrefiks.Text,
+            pozycje = zwRotacja.PobierzRotacje(cbPrefiks.Text,
                                                 int.Parse(tbOkres.Text),
                                                 int.Parse(cBWyborMag.SelectedValue.ToString()),
                                                 int.Parse(tbCzasDostawy.Text),
@@ -315,7 +315,7 @@ namespace SelroTro.Rotacja
 
             if (cbPrefiks2.Text != "")
             {
-                pozycje.AddRange(_zwRotacja.PobierzRotacje(cbPrefiks2.Text,
+                pozycje.AddRange(zwRotacja.PobierzRotacje(cbPrefiks2.Text,
                                                      int.Parse(tbOkres.Text),
                                                      int.Parse(cBWyborMag.SelectedValue.ToString()),
                                                      int.Parse(tbCzasDostawy.Text),
@@ -330,7 +330,7 @@ namespace SelroTro.Rotacja
 
             if (cbPrefiks3.Text != "")
             {
-                pozycje.AddRange(_zwRotacja.PobierzRotacje(cbPrefiks3.Text,
+                pozycje.AddRange(zwRotacja.PobierzRotacje(cbPrefiks3.Text,
                                                      int.Parse(tbOkres.Text),
                                                      int.Parse(cBWyborMag.SelectedValue.ToString()),
                                                      int.Parse(tbCzasDostawy.Text),
@@ -395,10 +395,10 @@ namespace SelroTro.Rotacja
 
             tabControl1.SelectedTab = newTab;
 
-            PrzliczWartoscZamownienia();
+            PrzeliczWartoscZamowienia();
         }
 
-        internal void PrzliczWartoscZamownienia()
+        internal void PrzeliczWartoscZamowienia()
         {
             FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
             if (form == null) return;
@@ -710,7 +710,7 @@ namespace SelroTro.Rotacja
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (KeyDown == true) return;
+            if (_wcisnietyKlawisz) return;
 
             FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
             if (form == null) return;
@@ -729,7 +729,7 @@ namespace SelroTro.Rotacja
                     tbUwagi.Text = art.Uwagi;
 
                     WczytajZamienniki(pozycja.ArtId, nrMagazynu);
-                    PrzliczWartoscZamownienia();
+                    PrzeliczWartoscZamowienia();
                 }
                 else
                 {
@@ -764,10 +764,10 @@ namespace SelroTro.Rotacja
 
         private void zmienWartoscToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FmPodgladRotacji pec = DajFormatke(tabControl1.SelectedTab);
-            if (pec == null) return;
+            FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
+            if (form == null) return;
 
-            pec.zmienWartosc();
+            form.zmienWartosc();
         }
 
         private void btZamowienie_Click(object sender, EventArgs e)
@@ -824,16 +824,16 @@ namespace SelroTro.Rotacja
             }
         }
 
-        private bool KeyDown = false;
+        private bool _wcisnietyKlawisz = false;
 
         private void tabControl1_KeyDown(object sender, KeyEventArgs e)
         {
-            KeyDown = true;
+            _wcisnietyKlawisz = true;
         }
 
         private void tabControl1_KeyUp(object sender, KeyEventArgs e)
         {
-            KeyDown = false;
+            _wcisnietyKlawisz = false;
             tabControl1_SelectedIndexChanged(null, null);
         }
 
@@ -963,7 +963,7 @@ namespace SelroTro.Rotacja
         /// <summary>
         /// Event wywoływany przy wejściu focus w kontrolki kotnener splitpaneli
         /// </summary>
-        private void SplitArticlesContainer_PanelZammieniki_Enter(object sender, EventArgs e)
+        private void SplitArticlesContainer_PanelZamienniki_Enter(object sender, EventArgs e)
         {
             if (panel4.Controls.Count > 0)
                 _wybranaLista = Listy.Zamienniki;

@@ -376,13 +376,13 @@ namespace SelroTro.Rotacja
             {
                 if (Decimal.TryParse(itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Text, out lastValue))
                 {
-                    decimal tmp = FmWyborLiczby.FormShow(lastValue, 0, "Podaj wartość zamówienia",false,0m);
+                    decimal nowaWartosc = FmWyborLiczby.FormShow(lastValue, 0, "Podaj wartość zamówienia",false,0m);
 
-                    itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Text = tmp.ToString();
+                    itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Text = nowaWartosc.ToString();
 
 
                     //kolorowanie komórki z wartością ilość do zamówienia
-                    if (tmp == decimal.Zero)
+                    if (nowaWartosc == decimal.Zero)
                     {
                         itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].ForeColor = Color.Gray;
                         itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Font = new Font(itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Font, FontStyle.Regular);
@@ -393,10 +393,10 @@ namespace SelroTro.Rotacja
                         itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Font = new Font(itemSelected.SubItems[(int)KolumnyRotacja.Zamowic].Font, FontStyle.Bold);
                     }
 
-                    if (rotacja.Zamowic!=tmp)
+                    if (rotacja.Zamowic!=nowaWartosc)
                         rotacja.Edycja = true;
 
-                    rotacja.Zamowic = tmp;
+                    rotacja.Zamowic = nowaWartosc;
                 }
             }
         }
