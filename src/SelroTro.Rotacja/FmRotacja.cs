@@ -490,7 +490,7 @@ namespace SelroTro.Rotacja
             foreach (ContainerListViewItem clvi in clv.Items)
             {
                 decimal ilosc;
-                if (decimal.TryParse(clvi.SubItems[11].Text, out ilosc) && ilosc > 0)
+                if (decimal.TryParse(clvi.SubItems[(int)FmPodgladRotacji.KolumnyRotacja.Zamowic].Text, out ilosc) && ilosc > 0)
                 {
                     CLRotacja artykul = clvi.Tag as CLRotacja;
                     if (artykul != null && artykul.Zamowic > 0)

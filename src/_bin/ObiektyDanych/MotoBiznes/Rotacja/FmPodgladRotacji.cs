@@ -145,7 +145,7 @@ namespace SelroTro.Rotacja
                 item.SubItems[(int)KolumnyRotacja.Stan].Text = rotacja.StanMagazynu.ToString();
                 
                 item.SubItems[(int)KolumnyRotacja.Stan].ForeColor = Color.DarkBlue;
-                item.SubItems[(int)KolumnyRotacja.Stan].Font = new Font(item.SubItems[4].Font, FontStyle.Bold);
+                item.SubItems[(int)KolumnyRotacja.Stan].Font = new Font(item.SubItems[(int)KolumnyRotacja.Srednia].Font, FontStyle.Bold);
 
                 item.SubItems[(int)KolumnyRotacja.Zamowione].Text = rotacja.StanZamowiony.ToString();
                 item.SubItems[(int)KolumnyRotacja.Zamowic].Text = rotacja.Zamowic.ToString();
@@ -157,12 +157,12 @@ namespace SelroTro.Rotacja
                 if (rotacja.Zamowic == decimal.Zero)
                 {
                     item.SubItems[(int)KolumnyRotacja.Zamowic].ForeColor = Color.Gray;
-                    item.SubItems[(int)KolumnyRotacja.Zamowic].Font = new Font(item.SubItems[4].Font, FontStyle.Regular);
+                    item.SubItems[(int)KolumnyRotacja.Zamowic].Font = new Font(item.SubItems[(int)KolumnyRotacja.Srednia].Font, FontStyle.Regular);
                 }
                 else
                 {
                     item.SubItems[(int)KolumnyRotacja.Zamowic].ForeColor = Color.Blue;
-                    item.SubItems[(int)KolumnyRotacja.Zamowic].Font = new Font(item.SubItems[4].Font, FontStyle.Bold);
+                    item.SubItems[(int)KolumnyRotacja.Zamowic].Font = new Font(item.SubItems[(int)KolumnyRotacja.Srednia].Font, FontStyle.Bold);
                 }
 
                 item.SubItems[(int)KolumnyRotacja.Nazwa].Text = rotacja.Nazwa;
