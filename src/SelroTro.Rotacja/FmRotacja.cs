@@ -101,16 +101,16 @@ namespace SelroTro.Rotacja
             cBWyborMag.SelectedValue = 1;
             cBWyborMag.DataSource = null;
 
-            if (SelroTro.ObiektyDanych.Magazyny.ZwrocMagazyny().Count > 0)
+            if (Magazyny.ZwrocMagazyny().Count > 0)
             {
-                Dictionary<int, string> magazyny = SelroTro.ObiektyDanych.Magazyny.ZwrocMagazynyNazwa();
+                Dictionary<int, string> magazyny = Magazyny.ZwrocMagazynyNazwa();
 
                 cBWyborMag.DataSource = new BindingSource(magazyny, null);
                 cBWyborMag.DisplayMember = "Value";
                 cBWyborMag.ValueMember = "Key";
             }
 
-            slPrefiksy = SelroTro.ObiektyDanych.Prefiksy.ZwrocPrefiksy();
+            slPrefiksy = Prefiksy.ZwrocPrefiksy();
 
             int Uzyt_id = 0;
             if (CLUzytkownik.Uzytkownik.NrProfilu == 284)
@@ -444,8 +444,8 @@ namespace SelroTro.Rotacja
                     MessageBox.Show("Brak otwartego zamówienia dla dostawcy. Wybierz zamówienie.", "",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    if (!ModulBazowy.CLModuly.ListaModulow.ContainsKey("Zamówienia") ||
-                        ((Form)ModulBazowy.CLModuly.ListaModulow["Zamówienia"].CreateInstance(Artykul.DostawcaId)).ShowDialog() !=
+                    if (!CLModuly.ListaModulow.ContainsKey("Zamówienia") ||
+                        ((Form)CLModuly.ListaModulow["Zamówienia"].CreateInstance(Artykul.DostawcaId)).ShowDialog() !=
                         DialogResult.OK)
                         return;
                 }

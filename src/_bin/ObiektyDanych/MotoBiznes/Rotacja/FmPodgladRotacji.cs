@@ -313,7 +313,7 @@ namespace SelroTro.Rotacja
 
                 MessageBox.Show("Export zakończony pomyślnie", "MotoBiznes", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (System.IO.IOException)
+            catch (IOException)
             {
                 MessageBox.Show("Brak dostępu do pliku " + nazwaPlikuLegalna + "\nPlik jest aktualnie używany przez inna aplikację", "MotoBiznes", MessageBoxButtons.OK,MessageBoxIcon.Hand);
             }
@@ -516,7 +516,7 @@ namespace SelroTro.Rotacja
                 return;
 
             //sprawdza, czy jest zamowienie otwarte na dostawce          
-            object zamowienie = CLZamowienie.ZwrocOtwarteZamowienie(Artykul.DostawcaId);
+            CLZamowienie zamowienie = CLZamowienie.ZwrocOtwarteZamowienie(Artykul.DostawcaId);
             if(zamowienie == null)
             {
                 MessageBox.Show("Brak otwartego zamówienia dla dostawcy. Wybierz zamówienie.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -559,7 +559,7 @@ namespace SelroTro.Rotacja
                 artykul = CLArtykul.ZwrocArtykul(element.ArtId, 0, CLOgolne.WalutaDomyslna, true, idMagazynu);
                 FmDaneMagazynowe Formatka = new FmDaneMagazynowe(artykul, artykul.Magazyny[idMagazynu], CLOgolne.AktualnieWybranaFilia, CLArtykul.Tryb.Edycja);
 
-                if (Formatka.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (Formatka.ShowDialog() == DialogResult.OK)
                 {
                     artykul = CLArtykul.ZwrocArtykul(element.ArtId, 0, CLOgolne.WalutaDomyslna, true, idMagazynu);
                     OdswiezDaneMagazynowe(artykul, idMagazynu);
