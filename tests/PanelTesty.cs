@@ -114,7 +114,7 @@ namespace SelroTro.Rotacja.Tests
             Assert.Equal(new[] { "2", "20.50", "7" }, new[] { 9, 14, 15 }.Select(i => wiersz.SubItems[i].Text));
             Assert.Equal(new[] { "2", "20.50", "7" }, Wiersz(Pole<ContainerListView>(fm, "clvZamienniki").Items[0]).Skip(3));
             wiersz.Selected = false;
-            Wywolaj(fm, "btnOtworzDaneMagazynowe_Click", null, null);
+            Assert.Null(Record.Exception(() => Wywolaj(fm, "btnOtworzDaneMagazynowe_Click", null, null)));
             fm.Dispose();
         }
 
@@ -131,7 +131,7 @@ namespace SelroTro.Rotacja.Tests
             Assert.Contains("Dane magazynowe: FEB 38873", tekst());
             Assert.Equal(new[] { "5", "15.00", "3" }, Wiersz(zam.Items[1]).Skip(3));
             zam.SelectedItems.Clear();
-            Wywolaj(fm, "btnOtworzDaneMagazynowe_Click", null, null);
+            Assert.Null(Record.Exception(() => Wywolaj(fm, "btnOtworzDaneMagazynowe_Click", null, null)));
             ContainerListViewItem feb = Pole<ContainerListView>(Podglad(fm), "clvRotacja").Items.First(i => ((CLRotacja)i.Tag).ArtId == 13);
             Assert.Equal(new[] { "5", "15.00", "3" }, new[] { 9, 14, 15 }.Select(i => feb.SubItems[i].Text));
             fm.Dispose();
@@ -148,7 +148,7 @@ namespace SelroTro.Rotacja.Tests
             Assert.Contains("BOS 0986452041 – ostatnie 90 dni", tekst());
             Assert.Equal(new[] { "PAR/2/2026", "PZ/5/2026" }, dokumenty);
             Pole<ContainerListView>(Podglad(fm), "clvRotacja").SelectedItems.Clear();
-            Wywolaj(fm, "btHistoria_Click", null, null);
+            Assert.Null(Record.Exception(() => Wywolaj(fm, "btHistoria_Click", null, null)));
             fm.Dispose();
         }
 

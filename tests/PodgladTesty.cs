@@ -115,7 +115,7 @@ namespace SelroTro.Rotacja.Tests
             Wywolaj(fm, "zmienWartoscToolStripMenuItem_Click", null, null);
             Assert.Equal(2, r.Zamowic);
             clv.SelectedItems.Clear();
-            Wywolaj(fm, "zmienWartoscToolStripMenuItem_Click", null, null);
+            Assert.Null(Record.Exception(() => Wywolaj(fm, "zmienWartoscToolStripMenuItem_Click", null, null)));
             Wybierz(clv, 1);
             Assert.Equal(clv.Items.Sum(i => ((CLRotacja)i.Tag).Zamowic).ToString(), Pole<TextBox>(fm, "edIloscZam").Text);
             fm.Dispose();
