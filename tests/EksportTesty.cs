@@ -142,6 +142,12 @@ namespace SelroTro.Rotacja.Tests
             for (int i = 0; i < lista.Items.Count; i++)
                 Assert.Equal(Enumerable.Range(0, lista.Columns.Count).Where(k => k != 4).Select(k => lista.Items[i].SubItems[k].Text),
                     linie[i + 1].Split(';').Where((p, k) => k != 4));
+            Pole<TextBox>(fm, "edFiltr").Text = "zzz";
+            Dodaj(fm, 0);
+            GdyOkno(o => { komunikat = GdyOkno(m => m.Close()); Plik("pusta.csv")(o); });
+            Wywolaj(Podglad(fm, 1), "btExportCSV_Click", null, null);
+            Assert.Contains("Błąd", komunikat());
+            File.WriteAllText(Path.Combine(Katalog, "pusta.csv"), "");
             fm.Dispose();
         }
 
@@ -157,7 +163,7 @@ namespace SelroTro.Rotacja.Tests
             host.EksportDoExcel();
             Assert.Contains(Katalog, komunikat());
             string[] pliki = Directory.GetFiles(Katalog, "*.xml").OrderBy(p => p).ToArray();
-            Assert.Equal(new[] { "2_BOS_.xml", "3_FEB_.xml" }, pliki.Select(Path.GetFileName));
+            Assert.Equal(new[] { "1_BOS_.xml", "2_FEB_.xml" }, pliki.Select(Path.GetFileName));
             for (int z = 0; z < 2; z++)
             {
                 DataSet ds = new DataSet();

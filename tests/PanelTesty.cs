@@ -84,6 +84,8 @@ namespace SelroTro.Rotacja.Tests
             Assert.Contains("Karta artykułu: FEB 38873", tekst());
             Assert.Equal("FILTR OLEJU FEBI", zam.Items[1].SubItems[2].Text);
             Assert.Equal("FILTR OLEJU", zam.Items[0].SubItems[2].Text);
+            zam.SelectedItems.Clear();
+            Assert.Null(Record.Exception(() => Wywolaj(fm, "cmiEdycjaArtykulu_Click", null, null)));
             fm.Dispose();
         }
 

@@ -121,7 +121,7 @@ namespace SelroTro.Rotacja.Tests
             fm.Dispose();
         }
 
-        /// <summary>Ctrl+Enter i "Edytuj artykuł": nazwa zapisana na karcie trafia do wiersza, anulowanie niczego nie zmienia</summary>
+        /// <summary>Ctrl+Enter i "Edytuj artykuł": nazwa zapisana na karcie trafia do wiersza, anulowanie i brak zaznaczenia niczego nie zmieniają</summary>
         [Fact]
         public void CtrlEnterIMenuListyEdytujaArtykul()
         {
@@ -134,6 +134,8 @@ namespace SelroTro.Rotacja.Tests
             GdyOkno(o => { o.Controls.OfType<TextBox>().First(t => t.Text == "NOWA").Text = "INNA"; o.Close(); });
             Wywolaj(p, "cmiEdytujArtykul_Click", null, null);
             Assert.Equal("NOWA", Pole(clv, 3).Text);
+            clv.SelectedItems.Clear();
+            Assert.Null(Record.Exception(() => Wywolaj(p, "clvRotacja_KeyDown", clv, new KeyEventArgs(Keys.Control | Keys.Enter))));
             fm.Dispose();
         }
 

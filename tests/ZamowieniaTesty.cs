@@ -120,7 +120,7 @@ namespace SelroTro.Rotacja.Tests
             fm.Dispose();
         }
 
-        /// <summary>Anulowanie modułu Zamówienia kończy; prawo inne niż "F" daje tylko tekst 1410, w obu menu</summary>
+        /// <summary>Anulowanie modułu Zamówienia kończy; prawo inne niż "F" daje tylko tekst 1410, w obu menu; bez zaznaczenia nic</summary>
         [Fact]
         public void AnulowanieModuluIPrawoInneNizFNicNieDodaja()
         {
@@ -138,6 +138,10 @@ namespace SelroTro.Rotacja.Tests
                 Wywolaj(cel, "dodajZamówienieToolStripMenuItem_Click", null, null);
                 Assert.Contains("Filia \"lokalna\"! Nie można wykonać operacji!", tekst());
             }
+            Pole<ContainerListView>(Podglad(fm), "clvRotacja").SelectedItems.Clear();
+            Pole<ContainerListView>(fm, "clvZamienniki").SelectedItems.Clear();
+            foreach (object cel in new object[] { Podglad(fm), fm })
+                Assert.Null(Record.Exception(() => Wywolaj(cel, "dodajZamówienieToolStripMenuItem_Click", null, null)));
             Assert.Equal(pozycji, CLBaza.Dane.PozycjeZamowien.Count);
             Assert.Single(CLBaza.Dane.Zamowienia, z => z.Otwarte);
             fm.Dispose();

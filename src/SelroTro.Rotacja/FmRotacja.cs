@@ -536,7 +536,7 @@ namespace SelroTro.Rotacja
         {
             ExportDane.Clear();
 
-            int lp = 1;
+            int lp = 0;
             foreach (TabPage p in this.tabControl1.TabPages)
                 foreach (Control c in p.Controls)
                     if (c is FmPodgladRotacji)
@@ -909,14 +909,15 @@ namespace SelroTro.Rotacja
 
             int magId = form.DajRotacje().Magazyn_id;
 
-            CLArtykul artykul = clvZamienniki.GetSelectedItem().Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem().Tag as CLArtykul;
+            CLArtykul artykul = clvZamienniki.GetSelectedItem()?.Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem()?.Tag as CLArtykul;
+            if (artykul == null) return;
             artykul.NrMagazynu = magId;
             ArticleDetailsHelper articleDetailsHelper = new ArticleDetailsHelper(artykul.Art_id, magId);
             var result = articleDetailsHelper.ShowArticleDetails(DetailsPage.General, CLArtykul.Tryb.Zbyt);
             if (result == null) return;
 
             artykul = CLArtykul.ZwrocArtykul(artykul.Art_id, 0, artykul.WalutaZbytu, false, magId);
-            ucZamienniki.OdswiezItem(clvZamienniki.GetSelectedItem(), null);
+            OdswiezItemZamienniki(artykul, clvZamienniki.GetSelectedItem());
 
         }
 
@@ -925,7 +926,8 @@ namespace SelroTro.Rotacja
             FmPodgladRotacji form = DajFormatke(tabControl1.SelectedTab);
             if (form == null) return;
 
-            CLArtykul artykul = clvZamienniki.GetSelectedItem().Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem().Tag as CLArtykul;
+            CLArtykul artykul = clvZamienniki.GetSelectedItem()?.Tag is CLZamiennik ? (clvZamienniki.GetSelectedItem().Tag as CLZamiennik).Artykul : clvZamienniki.GetSelectedItem()?.Tag as CLArtykul;
+            if (artykul == null) return;
             DodajDoZamowienia(artykul);
         }
 

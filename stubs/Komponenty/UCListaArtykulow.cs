@@ -58,15 +58,13 @@ namespace SelroTro.Komponenty
         }
 
         /// <summary>
-        /// Wypełnia wiersz artykułem z Tag (CLArtykul albo CLZamiennik). Dane czytane na nowo z bazy,
-        /// bo po edycji karty artykułu wywołujący odświeża wiersz bez podmiany Tag
+        /// Wypełnia wiersz artykułem z Tag (CLArtykul albo CLZamiennik)
         /// </summary>
         public void OdswiezItem(ContainerListViewItem item, object dane)
         {
-            CLArtykul tag = item.Tag is CLZamiennik ? ((CLZamiennik)item.Tag).Artykul : item.Tag as CLArtykul;
-            if (tag == null)
+            CLArtykul artykul = item.Tag is CLZamiennik ? ((CLZamiennik)item.Tag).Artykul : item.Tag as CLArtykul;
+            if (artykul == null)
                 return;
-            CLArtykul artykul = CLArtykul.ZwrocArtykul(tag.Art_id, 0, tag.WalutaZbytu, true, tag.NrMagazynu);
             CLArtykulMagazyn magazyn;
             if (!artykul.Magazyny.TryGetValue(artykul.NrMagazynu, out magazyn))
                 magazyn = new CLArtykulMagazyn { NrMagazynu = artykul.NrMagazynu };

@@ -297,19 +297,20 @@ namespace SelroTro.Rotacja
 
             try
             {
-                StreamWriter plik = new StreamWriter(nazwaPlikuLegalna, true, Encoding.UTF8);
-
-                if (naglowek)
+                using (StreamWriter plik = new StreamWriter(nazwaPlikuLegalna, true, Encoding.UTF8))
                 {
-                    plik.Write(lista[0].ExportNaglowkowCSV());
-                }
+                    if (naglowek)
+                    {
+                        plik.Write(lista[0].ExportNaglowkowCSV());
+                    }
 
-                foreach (CLRotacja rotacja in lista)
-                {
-                    plik.Write(rotacja.ExportPozycjiDoCSV());
-                }
+                    foreach (CLRotacja rotacja in lista)
+                    {
+                        plik.Write(rotacja.ExportPozycjiDoCSV());
+                    }
 
-                plik.Close();
+                    plik.Close();
+                }
 
                 MessageBox.Show("Export zakończony pomyślnie", "MotoBiznes", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -470,8 +471,8 @@ namespace SelroTro.Rotacja
             int idMagazynu = rotacja.Magazyn_id;
             if (clvRotacja.Items.Count > 0)
             {
-                CLRotacja element = clvRotacja.GetSelectedItem().Tag as CLRotacja;
-                if (rotacja != null)
+                CLRotacja element = clvRotacja.GetSelectedItem()?.Tag as CLRotacja;
+                if (element != null)
                 {
                     ArticleDetailsHelper helper = new ArticleDetailsHelper(element.ArtId, idMagazynu);
                     var result = helper.ShowArticleDetails(DetailsPage.Details, CLArtykul.Tryb.Edycja);
@@ -493,7 +494,8 @@ namespace SelroTro.Rotacja
         private void dodajZamówienieToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CLRotacjaNaglowek rotacja = DajRotacje();
-            CLRotacja pozycjeArtykulu = clvRotacja.GetSelectedItem().Tag as CLRotacja;
+            CLRotacja pozycjeArtykulu = clvRotacja.GetSelectedItem()?.Tag as CLRotacja;
+            if (pozycjeArtykulu == null) return;
             int idMagazynu = rotacja.Magazyn_id;
             CLArtykul artykul = CLArtykul.ZwrocArtykul(pozycjeArtykulu.ArtId, 0, CLOgolne.WalutaDomyslna, true, idMagazynu);
             DodajDoZamowienia(artykul);
