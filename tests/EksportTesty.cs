@@ -147,7 +147,7 @@ namespace SelroTro.Rotacja.Tests
             GdyOkno(o => { komunikat = GdyOkno(m => m.Close()); Plik("pusta.csv")(o); });
             Wywolaj(Podglad(fm, 1), "btExportCSV_Click", null, null);
             Assert.Contains("Błąd", komunikat());
-            File.WriteAllText(Path.Combine(Katalog, "pusta.csv"), "");
+            Assert.Null(Record.Exception(() => File.WriteAllText(Path.Combine(Katalog, "pusta.csv"), "")));
             fm.Dispose();
         }
 
